@@ -1,0 +1,9 @@
+namespace Alvetro.Drawing
+{
+    /// <summary>
+    /// Holds no members; it provides no conversion.
+    /// </summary>
+    public class IconConverter
+    {
+    }
+}

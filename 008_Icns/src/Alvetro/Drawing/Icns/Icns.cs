@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Alvetro.Drawing.Icns
+{
+    /// <summary>
+    /// Icon multi image with Mac format (*.icns)
+    /// </summary>
+    public class Icns
+    {
+        /// <summary>
+        /// The header's Length is the sum of the lengths of all icon data entries; the From*
+        /// methods add each entry's length to it once the entries are collected.
+        /// </summary>
+        private IcnsHeader header;
+        private IcnsIconDataCollection iconDataCollection;
+        private IcnsBitmapCollection bitmapCollection;
+
+        public IcnsBitmapCollection BitmapCollection
+        {
+            get
+            {
+                return this.bitmapCollection;
+            }
+        }
+
+        /// <summary>
+        /// .icnsファイルのヘッダ
+        /// </summary>
+        public IcnsHeader Header
+        {
+            get { return this.header; }
+            set { this.header = value; }
+        }
+
+        public IcnsIconDataCollection IconDataCollection
+        {
+            get
+            {
+                return this.iconDataCollection;
+            }
+        }
+
+        public Icns()
+        {
+
+            this.iconDataCollection = new IcnsIconDataCollection();
+            this.header = new IcnsHeader();
+            this.bitmapCollection = new IcnsBitmapCollection();
+        }
+
+        public static Icns FromBitmap(System.Drawing.Bitmap bitmap)
+        {
+            Icns result = null;
+
+            if (bitmap != null)
+            {
+                result = new Icns();
+
+                result.IconDataCollection.AddRange(IcnsFactory.CreateIconData(bitmap));
+            }
+
+            if (result != null)
+            {
+                // Adds onto the header's current Length, so every entry's length is counted once.
+                foreach (IcnsIconData icon in result.IconDataCollection)
+                {
+                    result.Header.Length += (uint)icon.Length;
+                }
+            }
+
+            return result;
+        }
+
+        public static Icns FromBitmaps(System.Drawing.Bitmap[] bitmaps)
+        {
+            Icns result = null;
+
+            // A null array gives null. An empty array gives an Icns with no icon data.
+            if (bitmaps != null)
+            {
+                result = new Icns();
+
+                foreach (System.Drawing.Bitmap bitmap in bitmaps)
+                {
+                    result.IconDataCollection.AddRange(IcnsFactory.CreateIconData(bitmap));
+                }
+            }
+
+            if (result != null)
+            {
+                foreach (IcnsIconData icon in result.IconDataCollection)
+                {
+                    result.Header.Length += (uint)icon.Length;
+                }
+            }
+
+            return result;
+        }
+
+        public static Icns FromIcon(IconProcess icon)
+        {
+            Icns result = null;
+
+            // The cast to object compares references, so any equality operator defined on
+            // IconProcess is not used.
+            if ((object)icon != null)
+            {
+                result = new Icns();
+
+                foreach (IconDirEntry entry in icon.Entries)
+                {
+                    IcnsIconDataCollection datas = IcnsFactory.CreateIconData(entry.Data.Bitmap);
+
+                    // Entries that produce no icon data are skipped.
+                    if (0 < datas.Count)
+                    {
+                        result.IconDataCollection.AddRange(datas);
+                    }
+                }
+            }
+
+            if (result != null)
+            {
+                foreach (IcnsIconData data in result.IconDataCollection)
+                {
+                    result.Header.Length += (uint)data.Length;
+                }
+            }
+
+            return result;
+        }
+    }
+}

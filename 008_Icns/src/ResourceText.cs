@@ -1,0 +1,18 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Globalization;
+using System.Resources;
+using System.Runtime.CompilerServices;
+
+[DebuggerNonUserCode]
+[GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+internal sealed class ResourceText
+{
+    private static ResourceManager resourceMan;
+
+    private static CultureInfo resourceCulture;
+
+    internal ResourceText()
+    {
+    }
+}
