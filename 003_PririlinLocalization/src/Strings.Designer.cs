@@ -727,9 +727,21 @@ namespace Pririlin.Localization {
             }
         }
         
+        public static string LB_VerifyOrder {
+            get {
+                return ResourceManager.GetString("LB_VerifyOrder", resourceCulture);
+            }
+        }
+        
         public static string LB_ViewAllNews {
             get {
                 return ResourceManager.GetString("LB_ViewAllNews", resourceCulture);
+            }
+        }
+        
+        public static string LB_WaitingPayment {
+            get {
+                return ResourceManager.GetString("LB_WaitingPayment", resourceCulture);
             }
         }
         
