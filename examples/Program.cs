@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using Alvetro.Drawing;
+using Alvetro.Drawing.Icns;
 using Alvetro.Drawing.Text;
 
 /// <summary>
@@ -14,8 +15,9 @@ static class Program
         switch (args.Length > 0 ? args[0] : string.Empty)
         {
             case "drawing": return Drawing(args.Length > 1 ? args[1] : "merged.png");
+            case "icns": return MakeIcns(args.Length > 1 ? args[1] : "out.icns", args.Length > 2 ? args[2] : null);
             default:
-                Console.WriteLine("usage: Examples.exe drawing OUT.png");
+                Console.WriteLine("usage: Examples.exe drawing OUT.png | icns OUT.icns [IN.png]");
                 return 1;
         }
     }
@@ -40,6 +42,40 @@ static class Program
 
         using (Image metafile = DeviceContext.CreateMetafileImage())
             Console.WriteLine("metafile made: {0}", metafile.GetType().Name);
+        return 0;
+    }
+
+    /// <summary>
+    /// Makes an .icns from the PNG given, or from a drawn picture, then opens it again.
+    /// </summary>
+    static int MakeIcns(string output, string input)
+    {
+        if (!System.IO.File.Exists(output) || input != null)
+        {
+            Bitmap picture;
+            if (input != null)
+            {
+                picture = new Bitmap(input);
+            }
+            else
+            {
+                picture = new Bitmap(128, 128, PixelFormat.Format32bppArgb);
+                using (Graphics g = Graphics.FromImage(picture))
+                    g.FillEllipse(Brushes.MediumSeaGreen, 8, 8, 112, 112);
+            }
+            new IcnsFile(Icns.FromBitmap(picture)).Save(output);
+            Console.WriteLine("saved {0}", output);
+        }
+        IcnsFile file = IcnsFile.Open(output);
+        if (file == null)
+        {
+            Console.WriteLine("{0} is no .icns file", output);
+            return 1;
+        }
+        foreach (IcnsIconData data in file.Icns.IconDataCollection)
+            Console.WriteLine("type {0}: {1} bytes", data.IconType.OSType, data.Data.Length);
+        foreach (IcnsBitmap bitmap in file.Icns.BitmapCollection)
+            Console.WriteLine("bitmap {0}: {1}", string.Join("+", bitmap.TypeNames), bitmap.Description);
         return 0;
     }
 }

@@ -30,4 +30,17 @@ internal sealed partial class IcnsLengthScope : IDisposable
             this.disposed = true;
         }
     }
+
+    /// <summary>
+    /// Writes the length of what was written after the placeholder over the 0xFEEDFEED
+    /// placeholder, then returns to the end.
+    /// </summary>
+    private void LengthFixup()
+    {
+        long end = writer.BaseStream.Position;
+        writer.BaseStream.Position = offset;
+        writer.Write((uint)(end - limit));
+        writer.Flush();
+        writer.BaseStream.Position = end;
+    }
 }

@@ -131,5 +131,67 @@ namespace Alvetro.Drawing.Icns
 
             return result;
         }
+
+        /// <summary>
+        /// Packs bytes with the icns run-length scheme: a control byte below 0x80 is followed by
+        /// that many plus one literal bytes; a control byte from 0x80 repeats the next byte that
+        /// many less 125 times (3 to 130).
+        /// </summary>
+        public static byte[] Compression(byte[] data)
+        {
+            List<byte> result = new List<byte>();
+            int i = 0;
+            while (i < data.Length)
+            {
+                int run = 1;
+                while (i + run < data.Length && run < 130 && data[i + run] == data[i])
+                {
+                    run++;
+                }
+                if (run >= 3)
+                {
+                    result.Add((byte)(run + 125));
+                    result.Add(data[i]);
+                    i += run;
+                }
+                else
+                {
+                    int start = i;
+                    // A literal run stops before the next run of three equal bytes.
+                    while (i < data.Length && i - start < 128 &&
+                        !(i + 2 < data.Length && data[i] == data[i + 1] && data[i] == data[i + 2]))
+                    {
+                        i++;
+                    }
+                    result.Add((byte)(i - start - 1));
+                    result.AddRange(data.Skip(start).Take(i - start));
+                }
+            }
+            return result.ToArray();
+        }
+
+        /// <summary>
+        /// Unpacks bytes packed by Compression.
+        /// </summary>
+        public static byte[] Decompression(byte[] data)
+        {
+            List<byte> result = new List<byte>();
+            int i = 0;
+            while (i < data.Length)
+            {
+                int control = data[i++];
+                if (control < 0x80)
+                {
+                    int count = Math.Min(control + 1, data.Length - i);
+                    result.AddRange(data.Skip(i).Take(count));
+                    i += count;
+                }
+                else if (i < data.Length)
+                {
+                    result.AddRange(Enumerable.Repeat(data[i++], control - 125));
+                }
+            }
+            return result.ToArray();
+        }
     }
 }
