@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Windows.Forms;
+using Alvetro.Controls;
 using Alvetro.Drawing;
 using Alvetro.Drawing.Icns;
 using Alvetro.Drawing.Text;
@@ -15,9 +17,10 @@ static class Program
         switch (args.Length > 0 ? args[0] : string.Empty)
         {
             case "drawing": return Drawing(args.Length > 1 ? args[1] : "merged.png");
+            case "controls": return Controls();
             case "icns": return MakeIcns(args.Length > 1 ? args[1] : "out.icns", args.Length > 2 ? args[2] : null);
             default:
-                Console.WriteLine("usage: Examples.exe drawing OUT.png | icns OUT.icns [IN.png]");
+                Console.WriteLine("usage: Examples.exe drawing OUT.png | controls | icns OUT.icns [IN.png]");
                 return 1;
         }
     }
@@ -76,6 +79,27 @@ static class Program
             Console.WriteLine("type {0}: {1} bytes", data.IconType.OSType, data.Data.Length);
         foreach (IcnsBitmap bitmap in file.Icns.BitmapCollection)
             Console.WriteLine("bitmap {0}: {1}", string.Join("+", bitmap.TypeNames), bitmap.Description);
+        return 0;
+    }
+
+    /// <summary>
+    /// A form with a title line, a folding list and a tree in Details mode.
+    /// </summary>
+    static int Controls()
+    {
+        Form form = new Form { Text = "Controls", ClientSize = new Size(420, 330) };
+        LineFrame line = new LineFrame { Title = "Line frame", Location = new Point(10, 8), Size = new Size(400, 23) };
+        CollapsibleListControl list = new CollapsibleListControl { Text = "Folding list", Location = new Point(10, 36), Size = new Size(400, 130) };
+        foreach (string item in new[] { "16 x 16", "32 x 32", "128 x 128" })
+            list.AddItem(item);
+        list.StatusChanged += (s, e) => Console.WriteLine("folded: {0}, height {1}", list.Expanded, list.Height);
+        Alvetro.Controls.TreeView tree = new Alvetro.Controls.TreeView { Mode = TreeViewMode.Details, Location = new Point(10, 176), Size = new Size(400, 144), ItemHeight = 22 };
+        TreeNode parent = tree.Nodes.Add("sizes", "Sizes");
+        parent.Nodes.Add("small", "16");
+        parent.Nodes.Add("large", "128");
+        parent.Expand();
+        form.Controls.AddRange(new Control[] { line, list, tree });
+        Application.Run(form);
         return 0;
     }
 }

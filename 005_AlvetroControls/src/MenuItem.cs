@@ -13,4 +13,10 @@ namespace Alvetro.Controls
 		ME = 3
 	}
 	public delegate void ListItemCollectionHandler(ListItemCollectionEventArgs args);
+	/// <summary>
+	/// Event data of a list item collection change.
+	/// </summary>
+	public class ListItemCollectionEventArgs : System.EventArgs
+	{
+	}
 }
