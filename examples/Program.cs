@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Alvetro.Controls;
 using Alvetro.Drawing;
 using Alvetro.Drawing.Icns;
+using Pririlin.Logic;
 using Alvetro.Drawing.Text;
 
 /// <summary>
@@ -18,9 +19,10 @@ static class Program
         {
             case "drawing": return Drawing(args.Length > 1 ? args[1] : "merged.png");
             case "controls": return Controls();
+            case "logic": return Logic();
             case "icns": return MakeIcns(args.Length > 1 ? args[1] : "out.icns", args.Length > 2 ? args[2] : null);
             default:
-                Console.WriteLine("usage: Examples.exe drawing OUT.png | controls | icns OUT.icns [IN.png]");
+                Console.WriteLine("usage: Examples.exe drawing OUT.png | controls | logic | icns OUT.icns [IN.png]");
                 return 1;
         }
     }
@@ -100,6 +102,26 @@ static class Program
         parent.Expand();
         form.Controls.AddRange(new Control[] { line, list, tree });
         Application.Run(form);
+        return 0;
+    }
+
+    /// <summary>
+    /// An order with a cart of two items, and an account through its XML form and back.
+    /// </summary>
+    static int Logic()
+    {
+        Order order = new Order { OrderID = "A-1", Subject = "Icons" };
+        order.ShoppingCart.Add(new ShoppingCartItem { ProductName = "Icon pack", ProductPrice = 9.99m, Quantity = 3 });
+        order.ShoppingCart.Add(new ShoppingCartItem { ProductName = "Support", ProductPrice = 5m, Quantity = 1 });
+        Console.WriteLine("order {0}: {1}", order.OrderID, order.OrderStatusName);
+        Console.Write(order.ShoppingCart);
+        Console.WriteLine("total {0}", order.ShoppingCart.TotalPrice);
+
+        Account account = new Account { FirstName = "Ada", LastName = "Lovelace", Email = new Email("ada@example.org") };
+        string xml = account.ToXmlString();
+        Console.WriteLine(xml);
+        Account back = Account.FromXmlString(xml);
+        Console.WriteLine("back: {0} {1} <{2}@{3}>", back.FirstName, back.LastName, back.Email.Name, back.Email.Host);
         return 0;
     }
 }
