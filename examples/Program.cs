@@ -6,6 +6,7 @@ using Alvetro.Controls;
 using Alvetro.Drawing;
 using Alvetro.Drawing.Icns;
 using Pririlin.Logic;
+using Alvetro.Design;
 using Alvetro.Drawing.Text;
 
 /// <summary>
@@ -20,9 +21,10 @@ static class Program
             case "drawing": return Drawing(args.Length > 1 ? args[1] : "merged.png");
             case "controls": return Controls();
             case "logic": return Logic();
+            case "design": return Design(args.Length > 1 ? int.Parse(args[1]) : 14330);
             case "icns": return MakeIcns(args.Length > 1 ? args[1] : "out.icns", args.Length > 2 ? args[2] : null);
             default:
-                Console.WriteLine("usage: Examples.exe drawing OUT.png | controls | logic | icns OUT.icns [IN.png]");
+                Console.WriteLine("usage: Examples.exe drawing OUT.png | controls | logic | design PORT | icns OUT.icns [IN.png]");
                 return 1;
         }
     }
@@ -122,6 +124,27 @@ static class Program
         Console.WriteLine(xml);
         Account back = Account.FromXmlString(xml);
         Console.WriteLine("back: {0} {1} <{2}@{3}>", back.FirstName, back.LastName, back.Email.Name, back.Email.Host);
+        return 0;
+    }
+
+    class StubConnection : LSqlConnection
+    {
+        public StubConnection(int port)
+            : base("Data Source=127.0.0.1," + port + ";User ID=sa;Password=example;Pooling=false;Connect Timeout=5") { }
+    }
+
+    /// <summary>
+    /// The three dialogs, then a connection to the SQL Server stand-in at the given port.
+    /// </summary>
+    static int Design(int port)
+    {
+        Console.WriteLine("message box: {0}", LMessageBox.Show("The icon was saved.", "Saved", LMessageBoxStyle.INFORMATION));
+        Console.WriteLine("input box: {0}", LInputBox.ShowInt());
+        Console.WriteLine("connection: {0}", LSqlConnection.ShowEditor("Data Source=127.0.0.1," + port + ";Initial Catalog=icons;Integrated Security=True"));
+        StubConnection connection = new StubConnection(port);
+        Console.WriteLine("opened: {0}", connection.StartConn());
+        connection.CloseConn();
+        Console.WriteLine("closed");
         return 0;
     }
 }
