@@ -22,9 +22,12 @@ static class Program
             case "controls": return Controls();
             case "logic": return Logic();
             case "design": return Design(args.Length > 1 ? int.Parse(args[1]) : 14330);
+            case "upgrade":
+                new Alvetro.Upgrade.Upgrade().CheckProduct(args[1], new Version(args[2]), true);
+                return 0;
             case "icns": return MakeIcns(args.Length > 1 ? args[1] : "out.icns", args.Length > 2 ? args[2] : null);
             default:
-                Console.WriteLine("usage: Examples.exe drawing OUT.png | controls | logic | design PORT | icns OUT.icns [IN.png]");
+                Console.WriteLine("usage: Examples.exe drawing OUT.png | controls | logic | design PORT | upgrade NAME VERSION | icns OUT.icns [IN.png]");
                 return 1;
         }
     }

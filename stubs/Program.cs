@@ -4,7 +4,7 @@ using System.Threading;
 namespace Stubs
 {
     /// <summary>
-    /// Starts a stand-in server on loopback until the process is ended: "tds PORT".
+    /// Starts a stand-in server on loopback until the process is ended: "tds PORT" or "product PORT DATAFILE".
     /// </summary>
     static class Program
     {
@@ -15,9 +15,14 @@ namespace Stubs
                 TdsServer server = new TdsServer(int.Parse(args[1]));
                 Console.WriteLine("TDS stand-in listening on 127.0.0.1:{0}", server.Port);
             }
+            else if (args.Length == 3 && args[0] == "product")
+            {
+                new ProductService(int.Parse(args[1]), args[2]);
+                Console.WriteLine("product service stand-in at http://127.0.0.1:{0}/Product.asmx", args[1]);
+            }
             else
             {
-                Console.WriteLine("usage: Stubs.exe tds PORT");
+                Console.WriteLine("usage: Stubs.exe tds PORT | product PORT DATAFILE");
                 return 1;
             }
             Thread.Sleep(Timeout.Infinite);

@@ -7,7 +7,10 @@ using System.Windows.Forms;
 /// </summary>
 static class Dialogs
 {
-    public static void WhenShown(Action<Form> act)
+    /// <summary>
+    /// Dispose the timer given back when no dialog may open, so it acts on no later one.
+    /// </summary>
+    public static Timer WhenShown(Action<Form> act)
     {
         Timer timer = new Timer { Interval = 50 };
         timer.Tick += (s, e) =>
@@ -20,6 +23,7 @@ static class Dialogs
             }
         };
         timer.Start();
+        return timer;
     }
 
     public static T Find<T>(this Form form, string name) where T : Control
