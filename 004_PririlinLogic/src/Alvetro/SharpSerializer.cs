@@ -95,12 +95,13 @@ namespace Alvetro.Xml.Serialization
                 return Convert.ChangeType(element.Value, type, CultureInfo.InvariantCulture);
             }
             object result = Activator.CreateInstance(type, true);
+            PropertyInfo[] properties = Properties(type);
             foreach (XElement child in element.Elements("Item"))
             {
                 XAttribute name = child.Attribute("name");
                 if (name != null)
                 {
-                    PropertyInfo property = Properties(type).FirstOrDefault(p => p.Name == name.Value);
+                    PropertyInfo property = properties.FirstOrDefault(p => p.Name == name.Value);
                     if (property != null)
                     {
                         property.SetValue(result, FromElement(child), null);
