@@ -23,9 +23,11 @@ public class IcnsTests
     public void FromBitmapGivesTypesOfTheirLengths()
     {
         Icns icns = Icns.FromBitmap(Picture(128));
-        Assert.Equal(new[] { "it32", "ic07" }, icns.IconDataCollection.Select(d => d.IconType.OSType));
-        Assert.Equal(128 * 128 * 3, icns.IconDataCollection[0].Data.Length);
+        Assert.Equal(new[] { "it32", "t8mk" }, icns.IconDataCollection.Select(d => d.IconType.OSType));
+        Assert.Equal(new byte[] { 0, 0, 0, 0, 0xff }, icns.IconDataCollection[0].Data.Take(5));
+        Assert.True(icns.IconDataCollection[0].Data.Length < 1000);
         Assert.Equal(128 * 128, icns.IconDataCollection[1].Data.Length);
+        Assert.Equal(new[] { "is32", "s8mk" }, Icns.FromBitmap(Picture(16)).IconDataCollection.Select(d => d.IconType.OSType));
     }
 
     [Fact]
@@ -33,10 +35,13 @@ public class IcnsTests
     {
         Bitmap small = Picture(128), large = Picture(256);
         string path = Path.GetTempFileName();
+        File.WriteAllBytes(path, new byte[500000]);
         new IcnsFile(Icns.FromBitmaps(new[] { small, large })).Save(path);
         IcnsFile file = IcnsFile.Open(path);
-        Assert.Equal(new[] { "it32", "ic07", "ic08" }, file.Icns.IconDataCollection.Select(d => d.IconType.OSType));
-        foreach (var pair in new[] { (small, "ic07"), (large, "ic08") })
+        Assert.Equal(new[] { "it32", "t8mk", "ic08" }, file.Icns.IconDataCollection.Select(d => d.IconType.OSType));
+        Assert.Equal(file.Icns.Header.Length, new FileInfo(path).Length);
+        Assert.Equal(large.GetPixel(3, 3), file.Icns.IconDataCollection[2].Bitmap.GetPixel(3, 3));
+        foreach (var pair in new[] { (small, "it32"), (large, "ic08") })
         {
             Bitmap read = file.Icns.BitmapCollection.GetBitmap(pair.Item2);
             foreach (Point p in new[] { new Point(3, 3), new Point(100, 120) })

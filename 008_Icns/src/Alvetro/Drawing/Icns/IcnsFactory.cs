@@ -77,6 +77,11 @@ namespace Alvetro.Drawing.Icns
                 if (bitmap24bpp != null)
                 {
                     data.DecompressedData = BitmapConverter.GetBitmapDataBytes2(bitmap24bpp);
+
+                    if (bitmap24bpp != bitmap)
+                    {
+                        bitmap24bpp.Dispose();
+                    }
                 }
             }
 
@@ -94,9 +99,6 @@ namespace Alvetro.Drawing.Icns
                 switch (item.OSType)
                 {
                     case "ICN#":
-                    case "is32":
-                    case "il32":
-                    case "s8mk":
                     case "icm8":
                     case "ics#":
                     case "ics8":
@@ -105,10 +107,10 @@ namespace Alvetro.Drawing.Icns
                     /********************
                      * 16 × 16
                      ********************/
-                    case "ic11":
+                    case "is32":
                         icnsIconDataCollection.Add(IcnsFactory.Create_ic11(bitmap));
                         break;
-                    case "icp4":
+                    case "s8mk":
                         icnsIconDataCollection.Add(IcnsFactory.Create_icp4(bitmap));
                         break;
                     case "icl4":
@@ -117,10 +119,10 @@ namespace Alvetro.Drawing.Icns
                     /********************
                      * 32 × 32
                      ********************/
-                    case "ic12":
+                    case "il32":
                         icnsIconDataCollection.Add(IcnsFactory.Create_ic12(bitmap));
                         break;
-                    case "icp5":
+                    case "l8mk":
                         icnsIconDataCollection.Add(IcnsFactory.Create_icp5(bitmap));
                         break;
                     case "icl5":
@@ -133,7 +135,7 @@ namespace Alvetro.Drawing.Icns
                     case "ih32":
                         icnsIconDataCollection.Add(IcnsFactory.CreateIconDataIH32(bitmap));
                         break;
-                    case "ich4":
+                    case "h8mk":
                         icnsIconDataCollection.Add(IcnsFactory.Create_ich4(bitmap));
                         break;
                     /********************
@@ -142,7 +144,7 @@ namespace Alvetro.Drawing.Icns
                     case "it32":
                         icnsIconDataCollection.Add(IcnsFactory.Create_it32(bitmap));
                         break;
-                    case "ic07":
+                    case "t8mk":
                         icnsIconDataCollection.Add(IcnsFactory.Create_ic07(bitmap));
                         break;
                     /********************
@@ -177,7 +179,7 @@ namespace Alvetro.Drawing.Icns
 
             if (bitmap.PixelFormat == System.Drawing.Imaging.PixelFormat.Format32bppArgb)
             {
-                icnsIconData = new IcnsIconData("ic07");
+                icnsIconData = new IcnsIconData("t8mk");
                 icnsIconData.Data = BitmapConverter.GetBitmapAlphaBytes(bitmap);
             }
 
@@ -204,6 +206,11 @@ namespace Alvetro.Drawing.Icns
                 if (bitmap24bpp != null)
                 {
                     icnsIconData.DecompressedData = BitmapConverter.GetBitmapDataBytes2(bitmap24bpp);
+
+                    if (bitmap24bpp != bitmap)
+                    {
+                        bitmap24bpp.Dispose();
+                    }
                 }
             }
 
@@ -216,7 +223,7 @@ namespace Alvetro.Drawing.Icns
 
             if (bitmap.PixelFormat == System.Drawing.Imaging.PixelFormat.Format32bppArgb)
             {
-                icnsIconData = new IcnsIconData("ich4");
+                icnsIconData = new IcnsIconData("h8mk");
                 icnsIconData.Data = BitmapConverter.GetBitmapAlphaBytes(bitmap);
             }
 
@@ -229,7 +236,7 @@ namespace Alvetro.Drawing.Icns
 
             if (bitmap.PixelFormat == System.Drawing.Imaging.PixelFormat.Format32bppArgb)
             {
-                icnsIconData = new IcnsIconData("icp5");
+                icnsIconData = new IcnsIconData("l8mk");
                 icnsIconData.Data = BitmapConverter.GetBitmapAlphaBytes(bitmap);
             }
 
@@ -238,7 +245,7 @@ namespace Alvetro.Drawing.Icns
 
         private static IcnsIconData Create_ic12(Bitmap bitmap)
         {
-            IcnsIconData icnsIconData = new IcnsIconData("ic12");
+            IcnsIconData icnsIconData = new IcnsIconData("il32");
 
             if (bitmap != null)
             {
@@ -256,6 +263,11 @@ namespace Alvetro.Drawing.Icns
                 if (bitmap24bpp != null)
                 {
                     icnsIconData.DecompressedData = BitmapConverter.GetBitmapDataBytes2(bitmap24bpp);
+
+                    if (bitmap24bpp != bitmap)
+                    {
+                        bitmap24bpp.Dispose();
+                    }
                 }
             }
 
@@ -268,7 +280,7 @@ namespace Alvetro.Drawing.Icns
 
             if (bitmap.PixelFormat == System.Drawing.Imaging.PixelFormat.Format32bppArgb)
             {
-                icnsIconData = new IcnsIconData("icp4");
+                icnsIconData = new IcnsIconData("s8mk");
                 icnsIconData.Data = BitmapConverter.GetBitmapAlphaBytes(bitmap);
             }
 
@@ -277,7 +289,7 @@ namespace Alvetro.Drawing.Icns
 
         private static IcnsIconData Create_ic11(Bitmap bitmap)
         {
-            IcnsIconData icnsIconData = new IcnsIconData("ic11");
+            IcnsIconData icnsIconData = new IcnsIconData("is32");
 
             if (bitmap != null)
             {
@@ -295,6 +307,11 @@ namespace Alvetro.Drawing.Icns
                 if (bitmap24bpp != null)
                 {
                     icnsIconData.DecompressedData = BitmapConverter.GetBitmapDataBytes2(bitmap24bpp);
+
+                    if (bitmap24bpp != bitmap)
+                    {
+                        bitmap24bpp.Dispose();
+                    }
                 }
             }
 
@@ -316,16 +333,16 @@ namespace Alvetro.Drawing.Icns
                 {
                     if (bitmap.PixelFormat == System.Drawing.Imaging.PixelFormat.Format32bppArgb)
                     {
-                        icnsIconTypeCollection.Add(new IcnsIconType("ic11", new Size(16, 16)));
-                        icnsIconTypeCollection.Add(new IcnsIconType("icp4", new Size(16, 16)));
+                        icnsIconTypeCollection.Add(new IcnsIconType("is32", new Size(16, 16)));
+                        icnsIconTypeCollection.Add(new IcnsIconType("s8mk", new Size(16, 16)));
                     }
                 }
                 else if (width == 32)
                 {
                     if (bitmap.PixelFormat == System.Drawing.Imaging.PixelFormat.Format32bppArgb)
                     {
-                        icnsIconTypeCollection.Add(new IcnsIconType("ic12", new Size(32, 32)));
-                        icnsIconTypeCollection.Add(new IcnsIconType("icp5", new Size(32, 32)));
+                        icnsIconTypeCollection.Add(new IcnsIconType("il32", new Size(32, 32)));
+                        icnsIconTypeCollection.Add(new IcnsIconType("l8mk", new Size(32, 32)));
                     }
                 }
                 else if (width == 48)
@@ -333,7 +350,7 @@ namespace Alvetro.Drawing.Icns
                     if (bitmap.PixelFormat == System.Drawing.Imaging.PixelFormat.Format32bppArgb)
                     {
                         icnsIconTypeCollection.Add(new IcnsIconType("ih32", new Size(48, 48)));
-                        icnsIconTypeCollection.Add(new IcnsIconType("ich4", new Size(48, 48)));
+                        icnsIconTypeCollection.Add(new IcnsIconType("h8mk", new Size(48, 48)));
                     }
                 }
                 else if (width == 128)
@@ -341,7 +358,7 @@ namespace Alvetro.Drawing.Icns
                     if (bitmap.PixelFormat == System.Drawing.Imaging.PixelFormat.Format32bppArgb)
                     {
                         icnsIconTypeCollection.Add(new IcnsIconType("it32", new Size(128, 128)));
-                        icnsIconTypeCollection.Add(new IcnsIconType("ic07", new Size(128, 128)));
+                        icnsIconTypeCollection.Add(new IcnsIconType("t8mk", new Size(128, 128)));
                     }
                 }
                 else if (width == 256)

@@ -26,7 +26,7 @@ namespace Alvetro.Drawing.Icns
         {
             IcnsFile icnsFile = null;
 
-            FileStream fs = new FileStream(fileName, FileMode.Open);
+            using FileStream fs = new FileStream(fileName, FileMode.Open);
             IcnsBinaryReader br = new IcnsBinaryReader(fs);
 
             IcnsHeader icnsHeader = ReadIcnsHeader(br);
@@ -113,7 +113,7 @@ namespace Alvetro.Drawing.Icns
         /// </summary>
         public void Save(string fileName)
         {
-            FileStream fs = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write);
+            using FileStream fs = new FileStream(fileName, FileMode.Create, FileAccess.Write);
             IcnsBinaryWriter fileWriter = new IcnsBinaryWriter(fs);
 
             WriteIcnsHeader(fileWriter);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.IO;
 
 namespace Alvetro.Drawing.Icns
 {
@@ -33,13 +34,19 @@ namespace Alvetro.Drawing.Icns
         {
             get
             {
+                if (_Bitmap == null && this.IconType.OSType.StartsWith("ic"))
+                {
+                    // "ic"类型保存的是PNG等图像格式的数据
+                    _Bitmap = new Bitmap(new MemoryStream(_Data));
+                }
+
                 if (_Bitmap == null)
                 {
                     _Bitmap = new Bitmap(this.IconType.Size.Width, this.IconType.Size.Height, this.IconType.PixelFormat);
 
                     if (_Data.Length != this.IconType.Length)
                     {
-                        byte[] rgbValues = Icns.Decompression(_Data);
+                        byte[] rgbValues = Icns.Decompression(PackedData);
                         SetBitmapRawData(Uncompressed(rgbValues));
                     }
                     else
@@ -63,9 +70,9 @@ namespace Alvetro.Drawing.Icns
 
                 if (_DecompressedData != null)
                 {
-                    if (this.IconType.OSType.Contains("mk"))
+                    if (this.IconType.OSType.EndsWith("32"))
                     {
-                        _Data = Icns.Compression(_DecompressedData);
+                        _Data = Compressed(_DecompressedData);
                     }
                     else
                     {
@@ -101,7 +108,7 @@ namespace Alvetro.Drawing.Icns
                     {
                         if (_Data.Length != this.IconType.Length)
                         {
-                            _DecompressedData = Uncompressed(Icns.Decompression(_Data));
+                            _DecompressedData = Uncompressed(Icns.Decompression(PackedData));
 
                             this.IsCompressed = true;
                         }
@@ -113,6 +120,14 @@ namespace Alvetro.Drawing.Icns
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// 压缩数据(it32的压缩数据前有4个0字节)
+        /// </summary>
+        private byte[] PackedData
+        {
+            get { return this.IconType.OSType == "it32" ? _Data.Skip(4).ToArray() : _Data; }
         }
         #endregion
 
@@ -146,10 +161,6 @@ namespace Alvetro.Drawing.Icns
                     break;
                 case "icm#":
                     break;
-                case "il32":
-                    break;
-                case "s8mk":
-                    break;
                 case "icm8":
                     break;
                 case "ics#":
@@ -160,17 +171,17 @@ namespace Alvetro.Drawing.Icns
                     break;
 
                 #region 16 × 16
-                case "ic11":
+                case "is32":
                     iconType.Size = new Size(16, 16);
                     iconType.PixelFormat = PixelFormat.Format24bppRgb;
                     iconType.DestPixelFormat = PixelFormat.Format32bppArgb;
-                    iconType.Description = "ARGB 32 × 32 in JPEG 2000 format";
+                    iconType.Description = "16 × 16 24bit RGB";
                     break;
-                case "icp4":
+                case "s8mk":
                     iconType.Size = new Size(16, 16);
                     iconType.PixelFormat = PixelFormat.Format8bppIndexed;
                     iconType.DestPixelFormat = PixelFormat.Undefined;
-                    iconType.Description = "ch8#";
+                    iconType.Description = "16 × 16 8bit mask";
                     break;
                 #endregion
 
@@ -180,17 +191,17 @@ namespace Alvetro.Drawing.Icns
                     break;
 
                 #region 32 × 32
-                case "ic12":
+                case "il32":
                     iconType.Size = new Size(32, 32);
                     iconType.PixelFormat = PixelFormat.Format24bppRgb;
                     iconType.DestPixelFormat = PixelFormat.Format32bppArgb;
-                    iconType.Description = "ARGB 32 × 32 in JPEG 2000 format";
+                    iconType.Description = "32 × 32 24bit RGB";
                     break;
-                case "icp5":
+                case "l8mk":
                     iconType.Size = new Size(32, 32);
                     iconType.PixelFormat = PixelFormat.Format8bppIndexed;
                     iconType.DestPixelFormat = PixelFormat.Undefined;
-                    iconType.Description = "l8mk";
+                    iconType.Description = "32 × 32 8bit mask";
                     break;
                 #endregion
 
@@ -208,10 +219,10 @@ namespace Alvetro.Drawing.Icns
                     iconType.DestPixelFormat = PixelFormat.Format32bppArgb;
                     iconType.Description = "48 × 48 24bit得厂Raw";
                     break;
-                case "ich4":
+                case "h8mk":
                     iconType.Size = new Size(48, 48);
                     iconType.PixelFormat = PixelFormat.Format8bppIndexed;
-                    iconType.Description = "ch4";
+                    iconType.Description = "48 × 48 8bit mask";
                     break;
                 #endregion
 
@@ -220,12 +231,12 @@ namespace Alvetro.Drawing.Icns
                     iconType.Size = new Size(128, 128);
                     iconType.PixelFormat = PixelFormat.Format24bppRgb;
                     iconType.DestPixelFormat = PixelFormat.Format32bppArgb;
-                    iconType.Description = "JPEG 2000 data or uncompressed 128 × 128 24-bit RGB pixel data";
+                    iconType.Description = "128 × 128 24bit RGB";
                     break;
-                case "ic07":
+                case "t8mk":
                     iconType.Size = new Size(128, 128);
                     iconType.PixelFormat = PixelFormat.Format8bppIndexed;
-                    iconType.Description = "ARGB 128 × 128 in JPEG 2000 format";
+                    iconType.Description = "128 × 128 8bit mask";
                     break;
                 #endregion
 
@@ -276,16 +287,16 @@ namespace Alvetro.Drawing.Icns
             switch (osType)
             {
                 case "ih32":
-                    maskType = "ich4";
+                    maskType = "h8mk";
                     break;
-                case "ic11":
-                    maskType = "icp4";
+                case "is32":
+                    maskType = "s8mk";
                     break;
-                case "ic12":
-                    maskType = "icp5";
+                case "il32":
+                    maskType = "l8mk";
                     break;
                 case "it32":
-                    maskType = "ic07";
+                    maskType = "t8mk";
                     break;
                 default:
                     break;
@@ -329,6 +340,22 @@ namespace Alvetro.Drawing.Icns
             }
 
             return bgrPixels.ToArray();
+        }
+
+        /// <summary>
+        /// 转换[BGR => RGB]像素排列,逐个通道压缩
+        /// </summary>
+        private byte[] Compressed(byte[] bgrPixels)
+        {
+            int length = bgrPixels.Length / 3;
+            List<byte> rgbValues = new List<byte>(this.IconType.OSType == "it32" ? new byte[4] : new byte[0]);
+
+            for (int channel = 2; channel >= 0; channel--)
+            {
+                rgbValues.AddRange(Icns.Compression(Enumerable.Range(0, length).Select(i => bgrPixels[i * 3 + channel]).ToArray()));
+            }
+
+            return rgbValues.ToArray();
         }
         #endregion
 
