@@ -13,7 +13,7 @@ namespace Alvetro.Drawing
     public class BitmapMerge
     {
         /// <summary>
-        /// Returns null for a null array. A single-element array returns that same Bitmap instance,
+        /// Returns null for a null or empty array. A single-element array returns that same Bitmap instance,
         /// not a copy. If any bitmap is not 32bpp ARGB, the result is a blank bitmap the size of
         /// the first one.
         /// </summary>
@@ -95,7 +95,7 @@ namespace Alvetro.Drawing
                         #endregion
                     }
                 }
-                else
+                else if (bitmaps.Length == 1)
                 {
                     mergedBitmap = bitmaps[0];
                 }

@@ -91,7 +91,7 @@ namespace Alvetro.Drawing.Text
         {
             foreach (TextBlock textBlock in this)
             {
-                textBlock.Size = g.MeasureString(textBlock.Text, textBlock.Font);
+                textBlock.Size = g.MeasureString(textBlock.Text, textBlock.Font, PointF.Empty, this.sf);
             }
             float height = 0;
             foreach (TextBlock textBlock in this)
@@ -112,7 +112,10 @@ namespace Alvetro.Drawing.Text
 
             foreach (TextBlock textBlock in this)
             {
-                g.DrawString(textBlock.Text, textBlock.Font, new SolidBrush(textBlock.ForeColor), new RectangleF(textBlock.Location, textBlock.Size),this.sf);
+                using (SolidBrush brush = new SolidBrush(textBlock.ForeColor))
+                {
+                    g.DrawString(textBlock.Text, textBlock.Font, brush, new RectangleF(textBlock.Location, textBlock.Size),this.sf);
+                }
             }
         }
 

@@ -65,8 +65,12 @@ namespace Alvetro.Design
 				// the result is still empty on this call.
 				if (!flag)
 				{
-					Registry.LocalMachine.CreateSubKey(StringResources.GetString(-1995724813));
+					Registry.LocalMachine.CreateSubKey(StringResources.GetString(-1995724813)).Close();
 				}
+			}
+			finally
+			{
+				registryKey?.Close();
 			}
 			return result;
 		}

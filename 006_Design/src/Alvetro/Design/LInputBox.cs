@@ -14,6 +14,7 @@ namespace Alvetro.Design
 			{
 				int.TryParse(inputBox.GetValue(), out result);
 			}
+			inputBox.Dispose();
 			return result;
 		}
 
@@ -28,6 +29,7 @@ namespace Alvetro.Design
 			{
 				result = inputBox.GetValue();
 			}
+			inputBox.Dispose();
 			return result;
 		}
 
@@ -42,6 +44,7 @@ namespace Alvetro.Design
 			{
 				result = inputBox.GetValue();
 			}
+			inputBox.Dispose();
 			return result;
 		}
 	}
