@@ -1,5 +1,8 @@
 using System;
 using System.Globalization;
+using System.IO;
+using System.Web;
+using System.Web.Hosting;
 using System.Linq;
 using Pririlin.Logic;
 using Xunit;
@@ -38,7 +41,7 @@ public class LogicTests
     static ShoppingCart Cart()
     {
         ShoppingCart cart = new ShoppingCart();
-        cart.Add(new ShoppingCartItem { ProductName = "A", ProductPrice = 9.99m, Quantity = 3 });
+        cart.Add(new ShoppingCartItem { ProductName = "A", ProductPrice = 9.99m, Quantity = 3, ProductImageFileName = "a.png" });
         cart.Add(new ShoppingCartItem { ProductName = "B", ProductPrice = 5m, Quantity = 1 });
         cart.Add(new ShoppingCartItem { ProductName = "A", ProductPrice = 1m, Quantity = 1 });
         return cart;
@@ -55,6 +58,7 @@ public class LogicTests
         ShoppingCart copy = ShoppingCart.Create(cart.ToXMLString());
         Assert.Equal(cart.TotalPrice, copy.TotalPrice);
         Assert.Equal(3, copy[0].Quantity);
+        Assert.Equal("a.png", copy[0].ProductImageFileName);
 
         cart.Remove("A");
         Assert.Equal("B", cart[0].ProductName);
@@ -63,6 +67,27 @@ public class LogicTests
         Assert.Equal(1m, cart.TotalPrice);
         Assert.Null(cart[5]);
         Assert.Throws<ArgumentOutOfRangeException>(() => cart.RemoveAt(5));
+    }
+
+    [Fact]
+    public void ItemShowsItsTextAndSignStatusTheClientAddress()
+    {
+        Assert.Equal("Boxed", string.Format("{0}", new ProductType { Value = "Boxed" }));
+        HttpContext.Current = new HttpContext(new Client());
+        try
+        {
+            Assert.Equal("203.0.113.45", new SignStatus().IPAddress);
+        }
+        finally
+        {
+            HttpContext.Current = null;
+        }
+    }
+
+    class Client : SimpleWorkerRequest
+    {
+        public Client() : base("/", Path.GetTempPath(), "a.aspx", "", TextWriter.Null) { }
+        public override string GetRemoteAddress() => "203.0.113.45";
     }
 
     [Fact]

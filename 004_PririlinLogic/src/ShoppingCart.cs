@@ -143,8 +143,8 @@ namespace Pririlin.Logic
             // A value of another type becomes null and is still added.
             ShoppingCartItem scv = value as ShoppingCartItem;
             m_Items.Add(scv);
-            // Returns the new count, which is the new item's index plus one.
-            return m_Items.Count;
+            // Returns the new item's index.
+            return m_Items.Count - 1;
         }
 
         /// <summary>
@@ -202,6 +202,7 @@ namespace Pririlin.Logic
             {
                 cm = new ShoppingCartItem();
                 cm.ProductName = element.GetAttribute("Name");
+                cm.ProductImageFileName = element.GetAttribute("Image");
                 // Convert uses the current culture, so the price text must match the culture that
                 // reads it. An empty attribute makes Convert throw.
                 cm.ProductPrice = Convert.ToDecimal(element.GetAttribute("Price"));
@@ -321,6 +322,7 @@ namespace Pririlin.Logic
                     xml.WriteStartElement("Product");
                     {
                         xml.WriteAttributeString("Name", c.ProductName);
+                        xml.WriteAttributeString("Image", c.ProductImageFileName);
                         // The price is written with the current culture, and Create reads it back
                         // with the current culture, so both ends must share one culture.
                         xml.WriteAttributeString("Price", c.ProductPrice.ToString());

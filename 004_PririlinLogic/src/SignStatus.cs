@@ -32,11 +32,9 @@ namespace Pririlin.Logic
             ErrorMessage = string.Empty;
             FirstName = string.Empty;
             ErrorCode = -1;
-            // Resolves this machine's own host name through DNS, so the address is the server's
-            // first address, not the client's.
-            IPHostEntry iphost = Dns.GetHostEntry(Dns.GetHostName());
-            if (iphost != null)
-                IPAddress = iphost.AddressList[0].ToString();
+            // The address of the client making the current request; none outside a request.
+            if (HttpContext.Current != null)
+                IPAddress = HttpContext.Current.Request.UserHostAddress;
             // Every new status starts signed out.
             Connected = false;
         }

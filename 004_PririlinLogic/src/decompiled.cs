@@ -1459,7 +1459,7 @@ namespace Pririlin.Logic
 		/// <summary>
 		/// Declared abstract so that every derived item must supply its own ToString.
 		/// </summary>
-		public abstract string ToString();
+		public abstract override string ToString();
 	}
 
 	public class ErrorLog : Log
