@@ -20,8 +20,13 @@ public class ControlsTests
         using (Form form = new Form())
         {
             CollapsibleListControl list = new CollapsibleListControl { Height = 200 };
+            CollapsibleListControl early = new CollapsibleListControl { Height = 150, Expanded = true };
             form.Controls.Add(list);
+            form.Controls.Add(early);
             form.Show();
+            Assert.True(early.Height < 150 && early.Height >= 28);
+            early.Expanded = false;
+            Assert.Equal(150, early.Height);
             int events = 0;
             list.StatusChanged += (s, e) => events++;
             Image open = Toggle(list);

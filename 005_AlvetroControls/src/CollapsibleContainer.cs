@@ -188,9 +188,11 @@ namespace Alvetro.Controls
         private void CollapsibleContainer_Load(object sender, EventArgs e)
         {
             m_Height = this.Height;
-            // Before Load both sizes are zero, so toggling Expanded earlier sets Height to 0
-            // either way.
+            // Before Load both sizes are zero, so toggling Expanded earlier leaves the height
+            // alone and a control folded then is folded here.
             m_TitleHeight = lineTitle.Height + 2 > 28 ? lineTitle.Height + 2 : 28;
+            if (m_Expanded)
+                this.Height = m_TitleHeight;
         }
 
         private void lineTitle_DoubleClick(object sender, EventArgs e)
@@ -210,12 +212,14 @@ namespace Alvetro.Controls
 				// When folded the button shows the expand image, and when open it shows the
 				// collapse image.
 				picButton.Image = Resources.Control_Expand;
-				this.Height = m_TitleHeight;
+				if (m_TitleHeight > 0)
+					this.Height = m_TitleHeight;
 			}
 			else
 			{
 				picButton.Image = Resources.Control_Collapse;
-				this.Height = m_Height;
+				if (m_TitleHeight > 0)
+					this.Height = m_Height;
 			}
         }
     }

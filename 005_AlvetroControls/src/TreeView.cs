@@ -39,7 +39,7 @@ namespace Alvetro.Controls
         /// 默认，TreeView以单层选项的方式显示数据。
         /// Details，TreeView以两级选项的方式显示数据。 
         /// </summary>
-        [DefaultValue(true)]
+        [DefaultValue(TreeViewMode.Default)]
         [Description("TreeView的模式。设置模式将改变数据的显示方式。")]
         public TreeViewMode Mode
         {
@@ -104,9 +104,14 @@ namespace Alvetro.Controls
                         // header is only filled when there is height.
                         if (renderBounds.Height > 0)
                         {
-                            e.Graphics.FillPath(new LinearGradientBrush(renderBounds, nodeBackColor, Color.White, LinearGradientMode.Vertical), roundRectPath);
-                            e.Graphics.DrawPath(new Pen(nodeBorderColor, 1), roundRectPath);
+                            using (LinearGradientBrush brush = new LinearGradientBrush(renderBounds, nodeBackColor, Color.White, LinearGradientMode.Vertical))
+                            using (Pen pen = new Pen(nodeBorderColor, 1))
+                            {
+                                e.Graphics.FillPath(brush, roundRectPath);
+                                e.Graphics.DrawPath(pen, roundRectPath);
+                            }
                         }
+                        roundRectPath.Dispose();
 
                         // The 16-pixel arrow sits 6 pixels in and is centred vertically, e.g. a
                         // 20-pixel-high row puts its top 2 pixels down.
@@ -121,17 +126,29 @@ namespace Alvetro.Controls
                             trianglePath = new EquilateralTrianglePath(trianglePoint, 16, EquilateralTriangleMode.Right);
                         }
                         
-                        e.Graphics.FillPath(new LinearGradientBrush(trianglePath.Rect,nodeBackColor, Color.FromArgb(128, nodeBackColor), LinearGradientMode.Vertical), trianglePath.Path);
-                        e.Graphics.DrawPath(new Pen(nodeBorderColor, 1), trianglePath.Path);
+                        using (LinearGradientBrush brush = new LinearGradientBrush(trianglePath.Rect,nodeBackColor, Color.FromArgb(128, nodeBackColor), LinearGradientMode.Vertical))
+                        using (Pen pen = new Pen(nodeBorderColor, 1))
+                        {
+                            e.Graphics.FillPath(brush, trianglePath.Path);
+                            e.Graphics.DrawPath(pen, trianglePath.Path);
+                        }
+                        trianglePath.Path.Dispose();
                         // Header text starts after the 6-pixel inset, the 16-pixel arrow and the
                         // icon width, e.g. X + 44.
-                        e.Graphics.DrawString(e.Node.Text, new Font(base.Font, FontStyle.Bold), new SolidBrush(base.ForeColor), new Point(renderBounds.Location.X + 6 + 16 + iconSize.Width, renderBounds.Y));
+                        using (Font font = new Font(base.Font, FontStyle.Bold))
+                        using (SolidBrush brush = new SolidBrush(base.ForeColor))
+                        {
+                            e.Graphics.DrawString(e.Node.Text, font, brush, new Point(renderBounds.Location.X + 6 + 16 + iconSize.Width, renderBounds.Y));
+                        }
                     }
                     else
                     {
                         // Leaf rows have no arrow, so their text starts only the inset plus icon
                         // width in, e.g. X + 28, and reads "Name:Text".
-                        e.Graphics.DrawString(e.Node.Name + ":" + e.Node.Text, this.Font, new SolidBrush(base.ForeColor), new Point(renderBounds.Location.X + 6 + iconSize.Width, renderBounds.Y));
+                        using (SolidBrush brush = new SolidBrush(base.ForeColor))
+                        {
+                            e.Graphics.DrawString(e.Node.Name + ":" + e.Node.Text, this.Font, brush, new Point(renderBounds.Location.X + 6 + iconSize.Width, renderBounds.Y));
+                        }
                     }
                     break;
                 default:

@@ -20,6 +20,7 @@ namespace Alvetro.Controls
 			Region clip = Region.Clone();
 			clip.Intersect(path);
 			Graphics.Clip = clip;
+			clip.Dispose();
 		}
 
 		public UseClipping(Graphics g, Region region)
@@ -29,6 +30,7 @@ namespace Alvetro.Controls
 			Region clip = Region.Clone();
 			clip.Intersect(region);
 			Graphics.Clip = clip;
+			clip.Dispose();
 		}
 
 		/// <summary>
@@ -37,6 +39,7 @@ namespace Alvetro.Controls
 		public void Dispose()
 		{
 			Graphics.Clip = Region;
+			Region.Dispose();
 		}
 	}
 }
