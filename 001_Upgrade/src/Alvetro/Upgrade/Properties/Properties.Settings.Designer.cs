@@ -22,7 +22,7 @@ namespace Alvetro.Upgrade.Properties
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://www.vendor.example/Services/Product.asmx")]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://www.vendor.example/Services/Product.asmx")]
         public string Alvetro_Upgrade_WService_Product_Product
         {
             get
