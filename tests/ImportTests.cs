@@ -55,6 +55,9 @@ public class ImportTests
                 Check(list, "32 x 32");
                 f.Find<ComboBox>("cboBits").SelectedIndex = 2;
                 Check(list, "16 x 16");
+                Check(list, "24 x 24");
+                list.SetItemChecked(list.SelectedIndex, false);
+                Application.DoEvents();
                 f.Press("btnOK");
                 progress = Application.OpenForms.OfType<ProgressForm>().Single().Controls.OfType<ProgressBar>().Single();
             });
@@ -101,9 +104,9 @@ public class ImportTests
     [Fact]
     public void FileThatIsNoImageShowsErrorAndLeavesOkDisabled()
     {
-        string path = Path.GetTempFileName();
+        string path = Path.Combine(Path.GetTempPath(), "broken.png");
         File.WriteAllText(path, "no picture");
-        string caption = null;
+        string caption = null, browsed = null;
         Dialogs.WhenShown(f =>
         {
             caption = f.Text;
@@ -113,16 +116,35 @@ public class ImportTests
         {
             Assert.Equal("Error", caption);
             Assert.False(form.Find<Button>("btnOK").Enabled);
+            Dialogs.WhenShown(f =>
+            {
+                Dialogs.WhenShown(open =>
+                {
+                    open.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == string.Empty).Text = path;
+                    Dialogs.WhenShown(box =>
+                    {
+                        browsed = box.Text;
+                        box.Controls.OfType<Button>().First().PerformClick();
+                    });
+                    open.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                });
+                f.Press("btnSelectFile");
+                f.Press("btnCancel");
+            });
+            form.ShowDialog();
+            Assert.Equal("Error", browsed);
         }
     }
 
     [Fact]
     public void UrlDialogDownloadsRefusesMalformedAndIgnoresEmpty()
     {
-        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+        TcpListener probe = new TcpListener(IPAddress.Loopback, 0), closed = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
-        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        closed.Start();
+        int port = ((IPEndPoint)probe.LocalEndpoint).Port, closedPort = ((IPEndPoint)closed.LocalEndpoint).Port;
         probe.Stop();
+        closed.Stop();
         byte[] content = File.ReadAllBytes(Png());
         using (HttpListener server = new HttpListener())
         {
@@ -135,7 +157,7 @@ public class ImportTests
                 context.Response.Close();
             }) { IsBackground = true }.Start();
 
-            string caption = null;
+            string caption = null, failure = null;
             DialogResult afterMistakes = DialogResult.Abort;
             using (UrlImportForm form = new UrlImportForm())
             {
@@ -151,6 +173,13 @@ public class ImportTests
                     f.Press("btnOK");
                     url.Text = string.Empty;
                     f.Press("btnOK");
+                    url.Text = "http://127.0.0.1:" + closedPort + "/icon.png";
+                    Dialogs.WhenShown(box =>
+                    {
+                        failure = box.Text;
+                        box.Controls.OfType<Button>().First().PerformClick();
+                    });
+                    f.Press("btnOK");
                     afterMistakes = f.DialogResult;
                     url.Text = "http://127.0.0.1:" + port + "/icon.png";
                     f.Press("btnOK");
@@ -159,6 +188,7 @@ public class ImportTests
                 Assert.Equal(content, File.ReadAllBytes((string)Call(form, "GetDownloadedPath")));
             }
             Assert.Equal("Error", caption);
+            Assert.Equal("Error", failure);
             Assert.Equal(DialogResult.None, afterMistakes);
         }
     }

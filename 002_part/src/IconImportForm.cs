@@ -241,6 +241,7 @@ public sealed partial class IconImportForm : Form
 		this.lstSize.Size = new System.Drawing.Size(294, 130);
 		this.lstSize.TabIndex = 11;
 		this.lstSize.SelectedIndexChanged += new EventHandler(this.lstSize_SelectedIndexChanged);
+		this.lstSize.ItemCheck += new ItemCheckEventHandler(this.lstSize_ItemCheck);
 
 		this.lblBits.AutoSize = true;
 		this.lblBits.Location = new System.Drawing.Point(3, 0);
@@ -470,12 +471,20 @@ public sealed partial class IconImportForm : Form
 			else
 			{
 				//非SVG文件，直接打开。
-				origin = new Bitmap(openDialog.FileName);
+				try
+				{
+					origin = new Bitmap(openDialog.FileName);
+				}
+				catch
+				{
+					MessageBox.Show(Strings.ImportFileFormtError, Strings.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
 				bitmap = true;
 			}
 
 			if (origin != null)
 			{
+				this.picThumbnail.Image?.Dispose();
 				this.picThumbnail.Image = origin;
 				this.lblWidth.Text = origin.Size.ToString();
 				this.lblPixel.Text = System.Enum.GetName(typeof(PixelFormat), origin.PixelFormat); ;
@@ -540,6 +549,12 @@ public sealed partial class IconImportForm : Form
 				}
 			}
 		}
+	}
+	private void lstSize_ItemCheck(object sender, ItemCheckEventArgs e)
+	{
+		// A row's check state changes after this event, so the items are read back from the
+		// rows once it has.
+		this.BeginInvoke(new EventHandler(this.lstSize_SelectedIndexChanged), sender, EventArgs.Empty);
 	}
 	private void cboBits_SelectedIndexChanged(object sender, EventArgs e)
 	{

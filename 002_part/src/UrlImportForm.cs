@@ -40,13 +40,25 @@ public sealed class UrlImportForm : Form
         {
             if (Uri.IsWellFormedUriString(txtURL.Text, UriKind.Absolute))
             {
-                WebClient dl = new WebClient();
-                // A new temp file receives the download; its path is read afterwards through
-                // GetDownloadedPath.
-                bitmapFilename = Path.GetTempFileName();
-                // The download runs on the UI thread and blocks the dialog until it finishes; an
-                // error here leaves the dialog open with no result set.
-                dl.DownloadFile(txtURL.Text, bitmapFilename);
+                using (WebClient dl = new WebClient())
+                {
+                    // A new temp file receives the download; its path is read afterwards through
+                    // GetDownloadedPath.
+                    bitmapFilename = Path.GetTempFileName();
+                    // The download runs on the UI thread and blocks the dialog until it finishes; an
+                    // error here is shown and leaves the dialog open with no result set.
+                    try
+                    {
+                        dl.DownloadFile(txtURL.Text, bitmapFilename);
+                    }
+                    catch (WebException ex)
+                    {
+                        File.Delete(bitmapFilename);
+                        bitmapFilename = string.Empty;
+                        MessageBox.Show(ex.Message, Strings.Error, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        return;
+                    }
+                }
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
