@@ -1,0 +1,6 @@
+namespace Pririlin.Logic
+{
+	public class ErrorLog : Log
+	{
+	}
+}
