@@ -36,59 +36,59 @@ internal sealed class Resources2
         }
     }
 
-    internal static string str01
+    internal static string NewVersionOf
     {
         get
         {
-            return ResourceManager.GetString("str01", resourceCulture);
+            return ResourceManager.GetString("NewVersionOf", resourceCulture);
         }
     }
 
-    internal static string str02
+    internal static string IsAvailable
     {
         get
         {
-            return ResourceManager.GetString("str02", resourceCulture);
+            return ResourceManager.GetString("IsAvailable", resourceCulture);
         }
     }
 
-    internal static string str03
+    internal static string NewVersion
     {
         get
         {
-            return ResourceManager.GetString("str03", resourceCulture);
+            return ResourceManager.GetString("NewVersion", resourceCulture);
         }
     }
 
-    internal static string str04
+    internal static string Download
     {
         get
         {
-            return ResourceManager.GetString("str04", resourceCulture);
+            return ResourceManager.GetString("Download", resourceCulture);
         }
     }
 
-    internal static string str05
+    internal static string Cancel
     {
         get
         {
-            return ResourceManager.GetString("str05", resourceCulture);
+            return ResourceManager.GetString("Cancel", resourceCulture);
         }
     }
 
-    internal static string str06
+    internal static string UnknownProduct
     {
         get
         {
-            return ResourceManager.GetString("str06", resourceCulture);
+            return ResourceManager.GetString("UnknownProduct", resourceCulture);
         }
     }
 
-    internal static string str07
+    internal static string UnknownProductCaption
     {
         get
         {
-            return ResourceManager.GetString("str07", resourceCulture);
+            return ResourceManager.GetString("UnknownProductCaption", resourceCulture);
         }
     }
 }

@@ -10,17 +10,17 @@ internal sealed partial class UpgradeDialog : global::System.Windows.Forms.Form
 
     private System.ComponentModel.IContainer components;
 
-    public UpgradeDialog(string productName, string productSerialName, string downloadURL, string description)
+    public UpgradeDialog(string productName, string latestVersion, string downloadURL, string description)
     {
         components = null;
         InitializeComponent();
         Resources2.Culture = global::System.Globalization.CultureInfo.CurrentUICulture;
-        lblProductInfo.Text = string.Concat(Resources2.str01, productName, Resources2.str02, productSerialName);
-        lblNewVersion.Text = Resources2.str03;
+        lblProductInfo.Text = string.Concat(Resources2.NewVersionOf, productName, Resources2.IsAvailable, latestVersion);
+        lblNewVersion.Text = Resources2.NewVersion;
         txtDescription.Text = description;
         m_downloadURL = downloadURL;
-        btnDownload.Text = Resources2.str04;
-        btnCancel.Text = Resources2.str05;
+        btnDownload.Text = Resources2.Download;
+        btnCancel.Text = Resources2.Cancel;
     }
 
     //System.Form overrides dispose to clean up the component list.

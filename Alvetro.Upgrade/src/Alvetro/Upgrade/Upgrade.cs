@@ -27,7 +27,7 @@ namespace Alvetro.Upgrade
                         dialog.Dispose();
                     }
                 }
-                else if (showdialog && MessageBox.Show(Resources2.str06, Resources2.str07, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                else if (showdialog && MessageBox.Show(Resources2.UnknownProduct, Resources2.UnknownProductCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     Process.Start("http://www.vendor.example/");
                 }
