@@ -53,9 +53,9 @@ internal sealed partial class ConnectionEditorForm : System.Windows.Forms.Form
 	/// Loads every field from the parsed connection string; a malformed string makes the builder
 	/// constructor throw before the form is shown.
 	/// </summary>
-	public ConnectionEditorForm(string p) : this()
+	public ConnectionEditorForm(string connectionString) : this()
 	{
-		builder = new System.Data.SqlClient.SqlConnectionStringBuilder(p);
+		builder = new System.Data.SqlClient.SqlConnectionStringBuilder(connectionString);
 		dataSourceTextBox.Text = builder.DataSource;
 		initialCatalogTextBox.Text = builder.InitialCatalog;
 		passwordTextBox.Text = builder.Password;
@@ -64,15 +64,15 @@ internal sealed partial class ConnectionEditorForm : System.Windows.Forms.Form
 		poolingCheckBox.Checked = builder.Pooling;
 		// The builder keeps the timeout as an int, so a value outside the control's Minimum and
 		// Maximum range throws here.
-		connectTimeoutNumericUpDown.Value = (decimal)builder.ConnectTimeout;
+		connectTimeoutNumericUpDown.Value = builder.ConnectTimeout;
 	}
 
-	protected override void Dispose(bool p)
+	protected override void Dispose(bool disposing)
 	{
-		if (p && components != null)
+		if (disposing && components != null)
 		{
 			components.Dispose();
 		}
-		base.Dispose(p);
+		base.Dispose(disposing);
 	}
 }

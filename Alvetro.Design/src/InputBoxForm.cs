@@ -18,27 +18,27 @@ internal sealed partial class InputBoxForm : System.Windows.Forms.Form
 	/// <summary>
 	/// The argument fills the text box as its starting value, not the prompt label.
 	/// </summary>
-	public InputBoxForm(string p) : this()
+	public InputBoxForm(string value) : this()
 	{
-		valueTextBox.Text = p;
+		valueTextBox.Text = value;
 	}
 
 	/// <summary>
 	/// Same separator as the message dialog: grey and white lines 5 pixels above the OK button.
 	/// </summary>
-	protected override void OnPaint(System.Windows.Forms.PaintEventArgs p)
+	protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
 	{
 		System.Drawing.Point location = new System.Drawing.Point(0, okButton.Top - 5);
-		p.Graphics.DrawLine(System.Drawing.Pens.Gray, location, new System.Drawing.Point(base.Width, location.Y));
-		p.Graphics.DrawLine(System.Drawing.Pens.White, new System.Drawing.Point(0, location.Y + 1), new System.Drawing.Point(base.Width, location.Y + 1));
+		e.Graphics.DrawLine(System.Drawing.Pens.Gray, location, new System.Drawing.Point(base.Width, location.Y));
+		e.Graphics.DrawLine(System.Drawing.Pens.White, new System.Drawing.Point(0, location.Y + 1), new System.Drawing.Point(base.Width, location.Y + 1));
 	}
 
-	protected override void Dispose(bool p)
+	protected override void Dispose(bool disposing)
 	{
-		if (p && components != null)
+		if (disposing && components != null)
 		{
 			components.Dispose();
 		}
-		base.Dispose(p);
+		base.Dispose(disposing);
 	}
 }

@@ -15,14 +15,13 @@ internal sealed partial class MessageForm : System.Windows.Forms.Form
 	{
 	}
 
-	public MessageForm(Alvetro.Design.LMessageBoxStyle p)
+	public MessageForm(Alvetro.Design.LMessageBoxStyle style)
 	{
 		InitializeComponent();
 		base.Text = System.Windows.Forms.Application.ProductName;
-		Alvetro.Design.LMessageBoxStyle lMessageBoxStyle = p;
 		// Only the header colour depends on the style; a value outside the three cases keeps the
 		// designer's header colour.
-		switch (lMessageBoxStyle)
+		switch (style)
 		{
 		case Alvetro.Design.LMessageBoxStyle.ERROR:
 			headerLabel.BackColor = System.Drawing.Color.FromArgb(192, 0, 0);
@@ -36,21 +35,21 @@ internal sealed partial class MessageForm : System.Windows.Forms.Form
 		}
 	}
 
-	protected override void OnPaint(System.Windows.Forms.PaintEventArgs p)
+	protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
 	{
 		// Draws a grey line with a white line one pixel under it, 5 pixels above the OK button,
 		// across the full form width.
 		System.Drawing.Point location = new System.Drawing.Point(0, okButton.Top - 5);
-		p.Graphics.DrawLine(System.Drawing.Pens.Gray, location, new System.Drawing.Point(base.Width, location.Y));
-		p.Graphics.DrawLine(System.Drawing.Pens.White, new System.Drawing.Point(0, location.Y + 1), new System.Drawing.Point(base.Width, location.Y + 1));
+		e.Graphics.DrawLine(System.Drawing.Pens.Gray, location, new System.Drawing.Point(base.Width, location.Y));
+		e.Graphics.DrawLine(System.Drawing.Pens.White, new System.Drawing.Point(0, location.Y + 1), new System.Drawing.Point(base.Width, location.Y + 1));
 	}
 
-	protected override void Dispose(bool p)
+	protected override void Dispose(bool disposing)
 	{
-		if (p && components != null)
+		if (disposing && components != null)
 		{
 			components.Dispose();
 		}
-		base.Dispose(p);
+		base.Dispose(disposing);
 	}
 }

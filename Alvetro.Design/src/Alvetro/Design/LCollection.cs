@@ -57,7 +57,7 @@ namespace Alvetro.Design
 
 		public IEnumerator<T> GetEnumerator()
 		{
-			return (IEnumerator<T>)items.GetEnumerator();
+			return items.GetEnumerator();
 		}
 
 		public int IndexOf(T item)
@@ -73,10 +73,9 @@ namespace Alvetro.Design
 
 		public bool Remove(T item)
 		{
-			bool result = false;
 			// The event fires only when an item was actually removed; for duplicates only the
 			// first match goes.
-			result = items.Remove(item);
+			bool result = items.Remove(item);
 			if (result)
 			{
 				OnItemRemoved(item);
@@ -90,31 +89,31 @@ namespace Alvetro.Design
 			// throws from the list.
 			if (items.Count > index)
 			{
-				T arg = items[index];
+				T item = items[index];
 				items.RemoveAt(index);
-				OnItemRemoved(arg);
+				OnItemRemoved(item);
 			}
 		}
 
-		private void OnItemAdded(T p)
+		private void OnItemAdded(T item)
 		{
 			if (ItemAdded != null)
 			{
-				ItemAdded(this, new LCollectionEventArgs<T>(p));
+				ItemAdded(this, new LCollectionEventArgs<T>(item));
 			}
 		}
 
-		private void OnItemRemoved(T p)
+		private void OnItemRemoved(T item)
 		{
 			if (ItemRemoved != null)
 			{
-				ItemRemoved(this, new LCollectionEventArgs<T>(p));
+				ItemRemoved(this, new LCollectionEventArgs<T>(item));
 			}
 		}
 
 		IEnumerator IEnumerable.GetEnumerator()
 		{
-			return (IEnumerator)items.GetEnumerator();
+			return items.GetEnumerator();
 		}
 	}
 }

@@ -37,7 +37,7 @@ namespace Alvetro.Design
 		/// <summary>
 		/// Returns an empty string when the value is missing or the key cannot be read.
 		/// </summary>
-		private static string ReadValue(string p)
+		private static string ReadValue(string name)
 		{
 			string result = string.Empty;
 			RegistryKey registryKey = null;
@@ -46,24 +46,23 @@ namespace Alvetro.Design
 				registryKey = Registry.LocalMachine.OpenSubKey(StringResources.GetString(-1995724813));
 				// A missing key makes OpenSubKey return null, and the NullReferenceException leads
 				// into the catch block.
-				result = registryKey.GetValue(p, string.Empty).ToString();
+				result = registryKey.GetValue(name, string.Empty).ToString();
 			}
 			catch
 			{
 				registryKey = Registry.LocalMachine.OpenSubKey(StringResources.GetString(-1995724839));
-				bool flag = false;
-				string[] subKeyNames = registryKey.GetSubKeyNames();
-				foreach (string value in subKeyNames)
+				bool found = false;
+				foreach (string subKeyName in registryKey.GetSubKeyNames())
 				{
-					if (value.Equals(StringResources.GetString(-1995724856)))
+					if (subKeyName.Equals(StringResources.GetString(-1995724856)))
 					{
-						flag = true;
+						found = true;
 						break;
 					}
 				}
 				// Creates the key only when the expected subkey name is absent under the parent;
 				// the result is still empty on this call.
-				if (!flag)
+				if (!found)
 				{
 					Registry.LocalMachine.CreateSubKey(StringResources.GetString(-1995724813)).Close();
 				}

@@ -50,8 +50,7 @@ namespace Alvetro.Design
 
 		public static LInnerVersion Create(DateTime dt)
 		{
-			LInnerVersion lInnerVersion = new LInnerVersion(dt);
-			return lInnerVersion;
+			return new LInnerVersion(dt);
 		}
 
 		public override string ToString()

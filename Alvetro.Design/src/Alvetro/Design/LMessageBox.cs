@@ -10,25 +10,23 @@ namespace Alvetro.Design
 		/// </summary>
 		public static DialogResult Show(string msg, string title, LMessageBoxStyle style)
 		{
-			DialogResult result = DialogResult.None;
 			MessageForm messageForm = new MessageForm(style);
 			messageForm.SetTitle(title);
 			messageForm.SetMessage(msg);
-			result = messageForm.ShowDialog();
+			DialogResult result = messageForm.ShowDialog();
 			messageForm.Dispose();
 			return result;
 		}
 
 		public static DialogResult Show(string msg, string title, string caption, LMessageBoxStyle style)
 		{
-			DialogResult result = DialogResult.None;
 			MessageForm messageForm = new MessageForm(style);
 			messageForm.SetTitle(title);
 			messageForm.SetMessage(msg);
 			// Setting Text after construction replaces the product name set in the constructor
 			// with the caption.
 			messageForm.Text = caption;
-			result = messageForm.ShowDialog();
+			DialogResult result = messageForm.ShowDialog();
 			messageForm.Dispose();
 			return result;
 		}
@@ -38,11 +36,10 @@ namespace Alvetro.Design
 		/// </summary>
 		public static DialogResult Show(string msg, string title)
 		{
-			DialogResult result = DialogResult.None;
 			MessageForm messageForm = new MessageForm();
 			messageForm.SetTitle(title);
 			messageForm.SetMessage(msg);
-			result = messageForm.ShowDialog();
+			DialogResult result = messageForm.ShowDialog();
 			messageForm.Dispose();
 			return result;
 		}

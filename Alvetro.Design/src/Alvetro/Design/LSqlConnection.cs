@@ -174,7 +174,7 @@ namespace Alvetro.Design
 		/// </summary>
 		public static string ShowEditor(string connectionString)
 		{
-			string result = string.Empty;
+			string result;
 			ConnectionEditorForm editor = new ConnectionEditorForm(connectionString);
 			if (editor.ShowDialog() == DialogResult.OK)
 			{
