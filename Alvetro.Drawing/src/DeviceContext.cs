@@ -23,10 +23,10 @@ namespace Alvetro.Drawing
         /// <summary>
         /// use to delete device content object
         /// </summary>
-        /// <param name="hDc"></param>
+        /// <param name="hObject"></param>
         /// <returns></returns>
         [DllImport("gdi32.dll")]
-        public static extern IntPtr DeleteObject(IntPtr hDc);
+        public static extern IntPtr DeleteObject(IntPtr hObject);
 
         /// <summary>
         /// 将一个设备场景的像素转换转换为另一个场景中的像素值，在转换过程中可以对像素值拉伸或压缩
@@ -115,26 +115,26 @@ namespace Alvetro.Drawing
         /// 用于获取整个屏幕、客户区或窗体的设备描述表。使用GetDC函数获得指定窗口的客户区域或整个屏幕的显示描述表，可以在其他Windows
         /// GDI函数中使用该描述表在显示设备或当前屏幕上绘图。 
         /// </summary>
-        /// <param name="ptr"></param>
+        /// <param name="hWnd"></param>
         /// <returns></returns>
         [DllImport("User32")]
-        public static extern IntPtr GetDC(IntPtr ptr);
+        public static extern IntPtr GetDC(IntPtr hWnd);
 
         /// <summary>
         /// 此函数返回指定的Windows NT显示驱动程序或Windows系统配置信息。
         /// </summary>
-        /// <param name="abc"></param>
+        /// <param name="nIndex"></param>
         /// <returns></returns>
         [DllImport("User32")]
-        public static extern int GetSystemMetrics(int abc);
+        public static extern int GetSystemMetrics(int nIndex);
 
         /// <summary>
         /// 检索具有该窗口上（包括其装饰）整个区域的设备上下文（DC）的句柄。
         /// </summary>
-        /// <param name="ptr"></param>
+        /// <param name="hWnd"></param>
         /// <returns></returns>
         [DllImport("User32")]
-        public static extern IntPtr GetWindowDC(Int32 ptr);
+        public static extern IntPtr GetWindowDC(Int32 hWnd);
 
         //绘图完后的清理--------释放DC资源
         [DllImport("User32")]
