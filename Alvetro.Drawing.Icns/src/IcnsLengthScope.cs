@@ -15,7 +15,7 @@ internal sealed partial class IcnsLengthScope : IDisposable
         this.offset = writer.BaseStream.Position;
 
         // write header
-        writer.Write(4277010157u);
+        writer.Write(0xFEEDFEEDu);
 
         // remember offset for writing length
         this.limit = writer.BaseStream.Position;

@@ -103,9 +103,7 @@ namespace Alvetro.Drawing.Icns
         {
             Icns result = null;
 
-            // The cast to object compares references, so any equality operator defined on
-            // IconProcess is not used.
-            if ((object)icon != null)
+            if (icon != null)
             {
                 result = new Icns();
 

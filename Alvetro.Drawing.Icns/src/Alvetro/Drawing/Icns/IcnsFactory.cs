@@ -108,10 +108,10 @@ namespace Alvetro.Drawing.Icns
                      * 16 × 16
                      ********************/
                     case "is32":
-                        icnsIconDataCollection.Add(IcnsFactory.Create_ic11(bitmap));
+                        icnsIconDataCollection.Add(IcnsFactory.Create_is32(bitmap));
                         break;
                     case "s8mk":
-                        icnsIconDataCollection.Add(IcnsFactory.Create_icp4(bitmap));
+                        icnsIconDataCollection.Add(IcnsFactory.Create_s8mk(bitmap));
                         break;
                     case "icl4":
                     case "icl8":
@@ -120,10 +120,10 @@ namespace Alvetro.Drawing.Icns
                      * 32 × 32
                      ********************/
                     case "il32":
-                        icnsIconDataCollection.Add(IcnsFactory.Create_ic12(bitmap));
+                        icnsIconDataCollection.Add(IcnsFactory.Create_il32(bitmap));
                         break;
                     case "l8mk":
-                        icnsIconDataCollection.Add(IcnsFactory.Create_icp5(bitmap));
+                        icnsIconDataCollection.Add(IcnsFactory.Create_l8mk(bitmap));
                         break;
                     case "icl5":
                     case "icl9":
@@ -136,7 +136,7 @@ namespace Alvetro.Drawing.Icns
                         icnsIconDataCollection.Add(IcnsFactory.CreateIconDataIH32(bitmap));
                         break;
                     case "h8mk":
-                        icnsIconDataCollection.Add(IcnsFactory.Create_ich4(bitmap));
+                        icnsIconDataCollection.Add(IcnsFactory.Create_h8mk(bitmap));
                         break;
                     /********************
                      * 128 × 128
@@ -145,7 +145,7 @@ namespace Alvetro.Drawing.Icns
                         icnsIconDataCollection.Add(IcnsFactory.Create_it32(bitmap));
                         break;
                     case "t8mk":
-                        icnsIconDataCollection.Add(IcnsFactory.Create_ic07(bitmap));
+                        icnsIconDataCollection.Add(IcnsFactory.Create_t8mk(bitmap));
                         break;
                     /********************
                      * 256 × 256,32 Bit
@@ -173,7 +173,7 @@ namespace Alvetro.Drawing.Icns
             return icnsIconDataCollection;
         }
 
-        private static IcnsIconData Create_ic07(Bitmap bitmap)
+        private static IcnsIconData Create_t8mk(Bitmap bitmap)
         {
             IcnsIconData icnsIconData = null;
 
@@ -217,7 +217,7 @@ namespace Alvetro.Drawing.Icns
             return icnsIconData;
         }
 
-        private static IcnsIconData Create_ich4(Bitmap bitmap)
+        private static IcnsIconData Create_h8mk(Bitmap bitmap)
         {
             IcnsIconData icnsIconData = null;
 
@@ -230,7 +230,7 @@ namespace Alvetro.Drawing.Icns
             return icnsIconData;
         }
 
-        private static IcnsIconData Create_icp5(Bitmap bitmap)
+        private static IcnsIconData Create_l8mk(Bitmap bitmap)
         {
             IcnsIconData icnsIconData = null;
 
@@ -243,7 +243,7 @@ namespace Alvetro.Drawing.Icns
             return icnsIconData;
         }
 
-        private static IcnsIconData Create_ic12(Bitmap bitmap)
+        private static IcnsIconData Create_il32(Bitmap bitmap)
         {
             IcnsIconData icnsIconData = new IcnsIconData("il32");
 
@@ -274,7 +274,7 @@ namespace Alvetro.Drawing.Icns
             return icnsIconData;
         }
 
-        private static IcnsIconData Create_icp4(Bitmap bitmap)
+        private static IcnsIconData Create_s8mk(Bitmap bitmap)
         {
             IcnsIconData icnsIconData = null;
 
@@ -287,7 +287,7 @@ namespace Alvetro.Drawing.Icns
             return icnsIconData;
         }
 
-        private static IcnsIconData Create_ic11(Bitmap bitmap)
+        private static IcnsIconData Create_is32(Bitmap bitmap)
         {
             IcnsIconData icnsIconData = new IcnsIconData("is32");
 

@@ -94,15 +94,15 @@ namespace Alvetro.Drawing.Icns
 
         private static IcnsIconData ReadIcnsIconData(IcnsBinaryReader fileReader)
         {
-            IcnsIconData iconIconData = new IcnsIconData();
+            IcnsIconData iconData = new IcnsIconData();
 
             string tagName = new string(fileReader.ReadChars(4));
 
-            iconIconData.IconType = IcnsIconData.ParseIconType(tagName);
-            iconIconData.Length = fileReader.ReadInt32();
-            iconIconData.Data = fileReader.ReadBytes(iconIconData.Length - 0x08);
+            iconData.IconType = IcnsIconData.ParseIconType(tagName);
+            iconData.Length = fileReader.ReadInt32();
+            iconData.Data = fileReader.ReadBytes(iconData.Length - 0x08);
 
-            return iconIconData;
+            return iconData;
         }
         #endregion
 
