@@ -45,7 +45,7 @@ public sealed partial class IconImportForm : Form
 	private PictureBox picAlpha;
 	#endregion
 
-	#region Prarmeter Members
+	#region Parameter Members
 	/// <summary>
 	/// 该变量存储图标处理信息。
 	/// </summary>
@@ -121,7 +121,7 @@ public sealed partial class IconImportForm : Form
 	private void InitializeComponent()
 	{
 		this.components = new Container();
-		ComponentResourceManager Resources = new ComponentResourceManager(typeof(IconImportForm));
+		ComponentResourceManager resources = new ComponentResourceManager(typeof(IconImportForm));
 
 		this.btnCancel = new Button();
 		this.btnOK = new Button();
@@ -303,7 +303,7 @@ public sealed partial class IconImportForm : Form
 		this.picThumbnail.TabIndex = 5;
 		this.picThumbnail.TabStop = false;
 
-		this.picLogo.Image = (Image)Resources.GetObject("pic.Image");
+		this.picLogo.Image = (Image)resources.GetObject("pic.Image");
 		this.picLogo.Location = new System.Drawing.Point(3, 3);
 		this.picLogo.Name = "picLogo";
 		this.picLogo.Size = new System.Drawing.Size(32, 32);
@@ -439,9 +439,7 @@ public sealed partial class IconImportForm : Form
 			job.bitmap = null;
 			// The job runs on its own thread so the dialog stays responsive; OK and Cancel are
 			// disabled below whether or not a job started.
-			ThreadStart threadStart = new ThreadStart(job.Run);
-			Thread thread = new Thread(threadStart);
-			thread.Start();
+			new Thread(job.Run).Start();
 		}
 		this.btnOK.Enabled = false;
 		this.btnCancel.Enabled = false;
@@ -487,7 +485,7 @@ public sealed partial class IconImportForm : Form
 				this.picThumbnail.Image?.Dispose();
 				this.picThumbnail.Image = origin;
 				this.lblWidth.Text = origin.Size.ToString();
-				this.lblPixel.Text = System.Enum.GetName(typeof(PixelFormat), origin.PixelFormat); ;
+				this.lblPixel.Text = System.Enum.GetName(typeof(PixelFormat), origin.PixelFormat);
 				this.lblPixelKey.Visible = true;
 				this.lblSizeKey.Visible = true;
 				this.btnOK.Enabled = true;

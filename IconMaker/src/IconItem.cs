@@ -38,9 +38,6 @@ public sealed class ImageHeaderInfo
     private int bits;
     private int size;
     private long count;
-    /// <summary>
-    /// The constructor takes size before bits, while the getters return size fourth and bits fifth.
-    /// </summary>
     public ImageHeaderInfo(int x,int y,int progressValue,int size,int bits,long count)
     {
         this.x = x;
@@ -50,11 +47,11 @@ public sealed class ImageHeaderInfo
         this.size = size;
         this.count = count;
     }
-    public int GetFirstValue() => x;
-	public int GetSecondValue() => y;
-	public int GetThirdValue() => progressValue;
-	public int GetFourthValue() => size;
-	public int GetFifthValue() => bits;
+    public int GetX() => x;
+	public int GetY() => y;
+	public int GetProgressValue() => progressValue;
+	public int GetSize() => size;
+	public int GetBits() => bits;
 	/// <summary>
 	/// A long, unlike the other values.
 	/// </summary>
