@@ -44,11 +44,9 @@ namespace Pririlin.Logic
 		/// </summary>
 		public static bool IsEmailAddress(string s)
 		{
-			bool result = false;
 			string pattern = StringStore.GetString(1844467771);
 			System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(pattern);
-			result = regex.IsMatch(s);
-			return result;
+			return regex.IsMatch(s);
 		}
 
 		public Email()
